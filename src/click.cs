@@ -9,8 +9,8 @@ using System;
 public class click : MonoBehaviour {
 
     /// <summary>
-    /// Unity calls Start once, while the component is enabled, before the first Update. The reply
-    /// text below exists only inside this call because it is a local variable.
+    /// Unity calls Start once, while the component is enabled, before the first Update. The sample
+    /// reply below is handed to Api.terminalSetMapFloor, as the native app's reply would be.
     /// </summary>
     void Start() {
         // The reply is written as verbatim string pieces joined with +. Inside @"..." a doubled
@@ -426,6 +426,7 @@ public class click : MonoBehaviour {
 		@"""Locations"":[{""MobileNavigation"":false,""LocationX"":100,""LocationY"":100,""LocationZ"":8," +
 		@"""Address"":"" "",""U3dNames"":[""8_012""]}],""HasOffers"":""false""," +
 		@"""InEvents"":""false"",""PicUrlBase"":""http:\/\/203.0.113.10\/webserver""}]}";
+        Api.GetInstance().terminalSetMapFloor(stringResult);
     }
 
 

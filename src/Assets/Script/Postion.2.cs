@@ -7,13 +7,7 @@ namespace Assets.Script
     /// is placed.
     /// </summary>
     [Serializable()]
-    public class Postion
+    public partial class Postion
     {
-        public bool MobileNavigation { get; set; }
-        public double LocationX { get; set; }
-        public double LocationY { get; set; }
-        public double LocationZ { get; set; }
-        public string Address { get; set; }
-        public string U3dNames { get; set; }
     }
 }

@@ -5,7 +5,7 @@ namespace Assets.Script
     /// <summary>
     /// Coordinates are doubles, so placing them in a Unity Vector3 narrows them to float.
     /// </summary>
-    public class Postion
+    public partial class Postion
     {
         /// <summary>
         /// 是否支持移动导航

@@ -7,16 +7,7 @@ namespace Assets.Script
     /// location entry is kept.
     /// </summary>
     [Serializable()]
-    public class ShopData
+    public partial class ShopData
     {
-        public int ID { get; set; }
-        public int ShopType { get; set; }
-        public string Name { get; set; }
-        public string ShortName { get; set; }
-        public string U3dLogo { get; set; }
-        public bool HasOffers { get; set; }
-        public bool InEvents { get; set; }
-        public string PicUrlBase { get; set; }
-        public Postion Locations { get; set; }
     }
 }

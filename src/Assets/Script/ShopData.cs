@@ -5,7 +5,7 @@ namespace Assets.Script
     /// <summary>
     /// Plain data holder with no checks on its fields. Locations stays null until assigned.
     /// </summary>
-    public class ShopData
+    public partial class ShopData
     {
         /// <summary>
         /// Shop ID

@@ -1,0 +1,9 @@
+/// <summary>
+/// What a GUIClickEventReceiver button does when clicked.
+/// </summary>
+public enum ClikType
+{
+    CloseMenu,
+    OpenMenuFloor,
+    OpenMenuFun
+}
