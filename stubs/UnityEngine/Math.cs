@@ -170,13 +170,16 @@ namespace UnityEngine
         {
             get
             {
-                double m12 = 2 * (y * z - w * x);
-                double ax = Math.Asin(Math.Max(-1, Math.Min(1, -m12)));
+                double m12 = 2.0 * y * z - 2.0 * w * x;
+                double m10 = 2.0 * x * y + 2.0 * w * z;
+                double m11 = 1 - 2.0 * x * x - 2.0 * z * z;
+                double cosX = Math.Sqrt(m10 * m10 + m11 * m11);
+                double ax = Math.Atan2(-m12, cosX);
                 double ay, az;
-                if (Math.Abs(m12) < 0.99999)
+                if (cosX > 1e-6)
                 {
-                    ay = Math.Atan2(2 * (x * z + w * y), 1 - 2 * (x * x + y * y));
-                    az = Math.Atan2(2 * (x * y + w * z), 1 - 2 * (x * x + z * z));
+                    ay = Math.Atan2(2.0 * x * z + 2.0 * w * y, 1 - 2.0 * x * x - 2.0 * y * y);
+                    az = Math.Atan2(m10, m11);
                 }
                 else
                 {
