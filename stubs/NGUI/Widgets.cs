@@ -18,5 +18,4 @@ public class UITexture : MonoBehaviour
 
 public class UIProgressBar : MonoBehaviour
 {
-    public float value;
 }

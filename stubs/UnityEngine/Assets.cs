@@ -129,9 +129,7 @@ namespace UnityEngine
     {
         Default = 0,
         Once = 1,
-        Loop = 2,
-        PingPong = 4,
-        ClampForever = 8
+        Loop = 2
     }
 
     [AttributeUsage(AttributeTargets.Class)]

@@ -152,7 +152,6 @@ namespace UnityEngine
 
     public class AsyncOperation
     {
-        public bool isDone = true;
     }
 
     public static class Time
@@ -191,9 +190,10 @@ namespace UnityEngine
             return touches[index];
         }
 
+        /// <summary>On a touch screen the first button is down while a finger is.</summary>
         public static bool GetMouseButton(int button)
         {
-            return false;
+            return button == 0 && touches.Length > 0;
         }
     }
 

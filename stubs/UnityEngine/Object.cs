@@ -73,27 +73,17 @@ namespace UnityEngine
         /// <summary>An active copy of a game object, its components and children, at the scene's root.</summary>
         public static Object Instantiate(Object original)
         {
-            GameObject source = original as GameObject ?? ((Component)original).gameObject;
+            GameObject source = (GameObject)original;
             GameObject copy = source.CloneInto(null);
             copy.name = source.name + "(Clone)";
             copy.SetActive(true);
             Scene.roots.Add(copy);
-            if (original is Component) return copy.GetComponent(original.GetType());
             return copy;
         }
 
         public static void DestroyImmediate(Object obj)
         {
-            if (obj == null) return;
-            if (obj is GameObject go)
-            {
-                go.Destroy();
-            }
-            else if (obj is Component c && !(c is Transform))
-            {
-                c.gameObject.components.Remove(c);
-                c.destroyed = true;
-            }
+            if (obj != null) ((GameObject)obj).Destroy();
         }
 
         /// <summary>Keeps the root of the object's game object through level loads.</summary>
@@ -182,11 +172,6 @@ namespace UnityEngine
         public static GameObject FindGameObjectWithTag(string tag)
         {
             return Scene.ActiveObjects().FirstOrDefault(go => go.tag == tag);
-        }
-
-        public void SendMessage(string methodName)
-        {
-            SendMessage(methodName, null);
         }
 
         /// <summary>
@@ -283,11 +268,6 @@ namespace UnityEngine
         public T GetComponent<T>()
         {
             return owner.GetComponent<T>();
-        }
-
-        public void SendMessage(string methodName, object value)
-        {
-            owner.SendMessage(methodName, value);
         }
 
         internal virtual void OnCloned()

@@ -4,12 +4,6 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum Space
-    {
-        World,
-        Self
-    }
-
     /// <summary>A child's world position follows its parent's position, rotation and scale.</summary>
     public sealed class Transform : Component, IEnumerable
     {
