@@ -64,7 +64,7 @@ public static class HostConsole
     /// <summary>The active objects in the scene, or those whose name is given, with their subtree.</summary>
     public static IEnumerable<GameObject> ActiveObjects()
     {
-        return Host.Roots.SelectMany(Subtree).Where(go => go.activeInHierarchy);
+        return Host.ActiveObjects();
     }
 
     /// <summary>The screen point, seen by the main camera, of the active object of that name that has a collider.</summary>
@@ -106,11 +106,6 @@ public static class HostConsole
         }
         text.AppendLine();
         foreach (Transform child in t) Describe(child.gameObject, depth + 1, text);
-    }
-
-    private static IEnumerable<GameObject> Subtree(GameObject go)
-    {
-        return new[] { go }.Concat(go.transform.Cast<Transform>().SelectMany(child => Subtree(child.gameObject)));
     }
 
     private static float Number(string text)

@@ -93,6 +93,12 @@ namespace UnityEngine
             get { return Scene.roots.ToList(); }
         }
 
+        /// <summary>Every object active in the hierarchy, roots first, each before its children.</summary>
+        public static IEnumerable<GameObject> ActiveObjects()
+        {
+            return Scene.ActiveObjects();
+        }
+
         /// <summary>The touches that the next frame reads.</summary>
         public static void SetTouches(params Touch[] touches)
         {
