@@ -12,6 +12,7 @@ using UnityEngine;
 ///   touch &lt;phase&gt; &lt;x&gt; &lt;y&gt; &lt;dx&gt; &lt;dy&gt; ...  touches for one frame
 ///   frame [n]                          n more frames
 ///   show [object]                      the screen as text
+/// A line that can't be carried out prints why, and nothing of it runs.
 /// </summary>
 public static class HostConsole
 {
@@ -19,6 +20,18 @@ public static class HostConsole
     {
         line = line.Trim();
         if (line.Length == 0 || line.StartsWith("#")) return;
+        try
+        {
+            Carry(line);
+        }
+        catch (Exception e)
+        {
+            Console.WriteLine(e is IndexOutOfRangeException ? "too few words: " + line : e.Message);
+        }
+    }
+
+    private static void Carry(string line)
+    {
         string[] words = line.Split(new[] { ' ' }, 4, StringSplitOptions.RemoveEmptyEntries);
         switch (words[0])
         {
@@ -38,9 +51,14 @@ public static class HostConsole
                 List<Touch> touches = new List<Touch>();
                 for (int i = 0; i + 4 < values.Length; i += 5)
                 {
+                    TouchPhase phase;
+                    if (!Enum.TryParse(values[i], true, out phase) || !Enum.IsDefined(typeof(TouchPhase), phase))
+                    {
+                        throw new FormatException("unknown touch phase: " + values[i]);
+                    }
                     touches.Add(new Touch
                     {
-                        phase = (TouchPhase)Enum.Parse(typeof(TouchPhase), values[i], true),
+                        phase = phase,
                         position = new Vector2(Number(values[i + 1]), Number(values[i + 2])),
                         deltaPosition = new Vector2(Number(values[i + 3]), Number(values[i + 4]))
                     });
@@ -49,7 +67,8 @@ public static class HostConsole
                 Host.RunFrame();
                 break;
             case "frame":
-                int frames = words.Length > 1 ? int.Parse(words[1]) : 1;
+                int frames = 1;
+                if (words.Length > 1 && !int.TryParse(words[1], out frames)) throw new FormatException("not a number: " + words[1]);
                 for (int i = 0; i < frames; i++) Host.RunFrame();
                 break;
             case "show":
@@ -71,7 +90,8 @@ public static class HostConsole
     public static Vector3 ScreenPointOf(string name)
     {
         Collider collider = ActiveObjects().Where(go => go.name == name)
-            .Select(go => go.GetComponent<Collider>()).First(c => c != null);
+            .Select(go => go.GetComponent<Collider>()).FirstOrDefault(c => c != null);
+        if (collider == null) throw new ArgumentException("no active object " + name);
         return Camera.main.WorldToScreenPoint(collider.bounds.center);
     }
 
@@ -110,6 +130,8 @@ public static class HostConsole
 
     private static float Number(string text)
     {
-        return float.Parse(text, CultureInfo.InvariantCulture);
+        float value;
+        if (!float.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value)) throw new FormatException("not a number: " + text);
+        return value;
     }
 }

@@ -47,7 +47,26 @@ namespace UnityEngine
                 if (once) behaviour.started = true;
                 MethodInfo method = behaviour.GetType().GetMethod(methodName,
                     BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
-                if (method != null) method.Invoke(behaviour, null);
+                if (method != null) RunScript(() => method.Invoke(behaviour, null));
+            }
+        }
+
+        /// <summary>
+        /// Runs a script's code as the engine does: an exception from it is logged as one line,
+        /// its type and message, and the engine goes on. False when the script threw.
+        /// </summary>
+        internal static bool RunScript(Action script)
+        {
+            try
+            {
+                script();
+                return true;
+            }
+            catch (Exception e)
+            {
+                if (e is TargetInvocationException && e.InnerException != null) e = e.InnerException;
+                Debug.LogError(e.GetType().Name + ": " + e.Message);
+                return false;
             }
         }
     }

@@ -190,20 +190,23 @@ namespace UnityEngine
                     .ToArray();
                 if (methods.Length == 0) continue;
                 MethodInfo method = methods[0];
-                object[] args = new object[0];
-                ParameterInfo[] parameters = method.GetParameters();
-                if (parameters.Length == 1)
+                Scene.RunScript(() =>
                 {
-                    Type type = parameters[0].ParameterType;
-                    object arg = value ?? (type == typeof(string) ? string.Empty : null);
-                    if (arg is string text && type != typeof(string))
+                    object[] args = new object[0];
+                    ParameterInfo[] parameters = method.GetParameters();
+                    if (parameters.Length == 1)
                     {
-                        arg = Convert.ChangeType(text, type, System.Globalization.CultureInfo.InvariantCulture);
+                        Type type = parameters[0].ParameterType;
+                        object arg = value ?? (type == typeof(string) ? string.Empty : null);
+                        if (arg is string text && type != typeof(string))
+                        {
+                            arg = Convert.ChangeType(text, type, System.Globalization.CultureInfo.InvariantCulture);
+                        }
+                        args = new[] { arg };
                     }
-                    args = new[] { arg };
-                }
-                object result = method.Invoke(behaviour, args);
-                if (result is IEnumerator routine) behaviour.StartCoroutine(routine);
+                    object result = method.Invoke(behaviour, args);
+                    if (result is IEnumerator routine) behaviour.StartCoroutine(routine);
+                });
             }
         }
 
@@ -335,10 +338,12 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>One step; a step that throws is logged and ends the coroutine.</summary>
         internal void Step()
         {
             lastFrame = Scene.frameCount;
-            if (!routine.MoveNext())
+            bool moved = false;
+            if (!Scene.RunScript(() => moved = routine.MoveNext()) || !moved)
             {
                 finished = true;
                 return;
