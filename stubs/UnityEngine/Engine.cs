@@ -53,20 +53,18 @@ namespace UnityEngine
 
         /// <summary>
         /// Runs a script's code as the engine does: an exception from it is logged as one line,
-        /// its type and message, and the engine goes on. False when the script threw.
+        /// its type and message, and the engine goes on.
         /// </summary>
-        internal static bool RunScript(Action script)
+        internal static void RunScript(Action script)
         {
             try
             {
                 script();
-                return true;
             }
             catch (Exception e)
             {
                 if (e is TargetInvocationException && e.InnerException != null) e = e.InnerException;
                 Debug.LogError(e.GetType().Name + ": " + e.Message);
-                return false;
             }
         }
     }

@@ -343,7 +343,8 @@ namespace UnityEngine
         {
             lastFrame = Scene.frameCount;
             bool moved = false;
-            if (!Scene.RunScript(() => moved = routine.MoveNext()) || !moved)
+            Scene.RunScript(() => moved = routine.MoveNext());
+            if (!moved)
             {
                 finished = true;
                 return;
