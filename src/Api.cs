@@ -228,7 +228,7 @@ public class Api : MonoBehaviour
 	/// <summary>
 	/// 开始导航
 	/// </summary>
-	public void terminalDoNavigation(string u3dName){
+	public IEnumerator terminalDoNavigation(string u3dName){
 		do{
 			// Acts only once application loading has ended.
 			if(UnityEvents.GetInstance().IsApplicationLoadingEnd()){
@@ -238,8 +238,10 @@ public class Api : MonoBehaviour
 				UnityEvents.GetInstance().navString=u3dName;
 				UnityEvents.GetInstance().OnLoadFloor(PersonControl.GetInstance().PersonFloor,default(Vector3) ,string.Empty,false);
 				UnityEvents.GetInstance().CloseShopDetail();
-				return;
+				yield break;
 			}
-		}while(!UnityEvents.GetInstance().IsApplicationLoadingEnd());
+			// The message runs as a coroutine, so it waits a frame for the load to end.
+			yield return null;
+		}while(true);
 	}
 }

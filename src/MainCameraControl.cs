@@ -323,13 +323,14 @@ public class MainCameraControl : MonoBehaviour
         //缩放
         if (Input.touchCount > 1)
         {
-            if (Input.GetTouch(0).phase == TouchPhase.Moved || Input.GetTouch(1).phase == TouchPhase.Moved)
+            if ((Input.GetTouch(0).phase == TouchPhase.Moved || Input.GetTouch(1).phase == TouchPhase.Moved) &&
+                Input.GetTouch(0).phase != TouchPhase.Began && Input.GetTouch(1).phase != TouchPhase.Began)
             {
                 Vector2 newPosition1 = Input.GetTouch(0).position;
                 Vector2 newPosition2 = Input.GetTouch(1).position;
 
                 // The comparison is against the finger positions stored the last time either
-                // finger moved.
+                // finger moved, or where the gesture began.
                 switch (isEnlarge(oldPosition1, oldPosition2, newPosition1, newPosition2))
                 {
                     case ZoomFingerGestureEnum.ZOOMIN:
@@ -359,6 +360,8 @@ public class MainCameraControl : MonoBehaviour
             {
                 startPosition1 = Input.GetTouch(0).position;
                 startPosition2 = Input.GetTouch(1).position;
+                oldPosition1 = Input.GetTouch(0).position;
+                oldPosition2 = Input.GetTouch(1).position;
             }
             // Zeroed references make SignedAngularGap return 0, so no twist is applied until a new
             // start is recorded.
@@ -443,8 +446,8 @@ public class MainCameraControl : MonoBehaviour
     /// <summary>
     /// Pins the camera at height 190 and the target at 0, then keeps the target within plus or
     /// minus 100 on x and z. World values are written into localPosition, so they hold as world
-    /// coordinates only when the objects have no parent. On a clamped axis the camera gets the same
-    /// value as the target.
+    /// coordinates only when the objects have no parent. On a clamped axis the camera moves back as
+    /// far as the target, so it keeps its offset.
     /// </summary>
     private void SetBoundOfCamera()
     {
@@ -453,23 +456,23 @@ public class MainCameraControl : MonoBehaviour
 
         if (targetObject.transform.position.x > 100)
         {
-            cameraObject.transform.localPosition = new Vector3(100, cameraObject.transform.position.y, cameraObject.transform.position.z);
+            cameraObject.transform.localPosition = new Vector3(cameraObject.transform.position.x - targetObject.transform.position.x + 100, cameraObject.transform.position.y, cameraObject.transform.position.z);
             targetObject.transform.localPosition = new Vector3(100, targetObject.transform.position.y, targetObject.transform.position.z);
         }
         if (targetObject.transform.position.x < -100)
         {
-            cameraObject.transform.localPosition = new Vector3(-100, cameraObject.transform.position.y, cameraObject.transform.position.z);
+            cameraObject.transform.localPosition = new Vector3(cameraObject.transform.position.x - targetObject.transform.position.x - 100, cameraObject.transform.position.y, cameraObject.transform.position.z);
             targetObject.transform.localPosition = new Vector3(-100, targetObject.transform.position.y, targetObject.transform.position.z);
         }
 
         if (targetObject.transform.position.z > 100)
         {
-            cameraObject.transform.localPosition = new Vector3(cameraObject.transform.position.x, cameraObject.transform.position.y, 100);
+            cameraObject.transform.localPosition = new Vector3(cameraObject.transform.position.x, cameraObject.transform.position.y, cameraObject.transform.position.z - targetObject.transform.position.z + 100);
             targetObject.transform.localPosition = new Vector3(targetObject.transform.position.x, targetObject.transform.position.y, 100);
         }
         if (targetObject.transform.position.z < -100)
         {
-            cameraObject.transform.localPosition = new Vector3(cameraObject.transform.position.x, cameraObject.transform.position.y, -100);
+            cameraObject.transform.localPosition = new Vector3(cameraObject.transform.position.x, cameraObject.transform.position.y, cameraObject.transform.position.z - targetObject.transform.position.z - 100);
             targetObject.transform.localPosition = new Vector3(targetObject.transform.position.x, targetObject.transform.position.y, -100);
         }
     }

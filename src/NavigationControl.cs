@@ -406,7 +406,8 @@ public class NavigationControl : MonoBehaviour
         if (null == NavPath)
             return;
         Transform NavigationLine = (Object.Instantiate(NavigationCurve.gameObject) as GameObject).transform;
-        // A new material is created on each call and shared by the line and its arrow.
+        // A new material is created on each call and shared by the line and its arrows, until
+        // StopPersonNavgation destroys it with the line.
         Material _material = new Material(Shader.Find("NavigationLine"));
         NavigationLine.GetComponent<Renderer>().material = _material;
         NavigationLine.GetComponent<Renderer>().material.color = new Color32(255, 0, 0, 255);
@@ -434,17 +435,9 @@ public class NavigationControl : MonoBehaviour
         }
 
 
-        // The arrow starts at the figure and loops along the line's Spline at speed 0.1.
-        Transform NavigationArrow = (Object.Instantiate(Resources.Load("Arrow")) as GameObject).transform;
-        NavigationArrow.position = PersonControl.GetInstance().GetPersonPosition();
-        NavigationArrow.parent = NavigationLine;
-        SplineAnimator NavgationArrowAnimal = NavigationArrow.gameObject.AddComponent<SplineAnimator>();
-        NavgationArrowAnimal.transform.localScale = new Vector3(3, 3, 4);
-        NavgationArrowAnimal.GetComponent<Renderer>().material = _material;
-        NavgationArrowAnimal.spline = NavigationLine.GetComponent<Spline>();
-        NavgationArrowAnimal.GetComponent<Renderer>().material.color = new Color32(255, 0, 0, 255);
-        NavgationArrowAnimal.wrapMode = WrapMode.Loop;
-        NavgationArrowAnimal.speed = 0.1f;
+        // The arrows start at the figure and loop along the line's Spline. They are made on the
+        // line's Spline, so they stop coming once the line is removed.
+        NavigationLine.GetComponent<Spline>().StartCoroutine(CreateNavArrow(NavigationLine, _material, arrowCount));
 
     }
 
@@ -527,6 +520,7 @@ public class NavigationControl : MonoBehaviour
         GameObject NavLine = GameObject.FindGameObjectWithTag("NavLine");
         if (null != NavLine)
         {
+            DestroyImmediate(NavLine.GetComponent<Renderer>().material);
             DestroyImmediate(NavLine);
         }
         UnityEvents.GetInstance().ChangeFloorButton.SetActive(false);

@@ -476,6 +476,7 @@ public class UnityEvents : MonoBehaviour
                     {
                         Logo.gameObject.GetComponent<MeshRenderer>().material.mainTexture = www.texture;
                     }
+                    www.Dispose();
 
                 }
                 else
@@ -532,6 +533,7 @@ public class UnityEvents : MonoBehaviour
                     {
                         Logo.gameObject.GetComponent<MeshRenderer>().material.mainTexture = www.texture;
                     }
+                    www.Dispose();
 
                     break;
                 }
@@ -625,6 +627,7 @@ public class UnityEvents : MonoBehaviour
         yield return www;
         Debug.Log(Url);
         LogoPic.mainTexture = www.texture;
+        www.Dispose();
     }
 
     /// <summary>

@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Threading.Tasks;
 using TaldaVo.Library.Data.Enumerate;
 using UnityEngine;
 using Xunit;
@@ -119,6 +120,13 @@ public class JobTests : MallTest
         Near(new Vector3(40, 3, -25), RouteNodes()[1]);
         Near(Lift1Top, Find("ChangeFloorButton").position);
         Assert.Equal("3", Events.floorText.text);
+
+        // Two messages in one frame: the navigation arrives while a floor loads, and waits for it.
+        GameObject api = GameObject.Find("Api");
+        api.SendMessage("terminalShowFloor", "4");
+        Assert.True(Task.Run(() => api.SendMessage("terminalDoNavigation", "1_002")).Wait(5000), "the navigation blocked the frame");
+        Do("frame 2");
+        Near(new Vector3(-15, 3, -45), RouteNodes()[1]);
     }
 
     [Fact]

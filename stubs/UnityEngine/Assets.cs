@@ -69,7 +69,7 @@ namespace UnityEngine
     }
 
     /// <summary>A file:// url reads that file at once; the texture is named after the file.</summary>
-    public sealed class WWW
+    public sealed class WWW : IDisposable
     {
         public readonly string url;
         public readonly Texture texture;
@@ -88,6 +88,11 @@ namespace UnityEngine
             {
                 error = e.Message;
             }
+        }
+
+        /// <summary>The file was read whole at once, so there is nothing left to free.</summary>
+        public void Dispose()
+        {
         }
     }
 

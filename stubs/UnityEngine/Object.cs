@@ -81,9 +81,12 @@ namespace UnityEngine
             return copy;
         }
 
+        /// <summary>A game object leaves the scene with its children; any other object, such as a material, is only marked.</summary>
         public static void DestroyImmediate(Object obj)
         {
-            if (obj != null) ((GameObject)obj).Destroy();
+            if (obj == null) return;
+            if (obj is GameObject go) go.Destroy();
+            else obj.destroyed = true;
         }
 
         /// <summary>Keeps the root of the object's game object through level loads.</summary>
