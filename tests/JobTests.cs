@@ -1,5 +1,5 @@
 using System.Linq;
-using System.Threading.Tasks;
+using System.Threading;
 using TaldaVo.Library.Data.Enumerate;
 using UnityEngine;
 using Xunit;
@@ -124,7 +124,9 @@ public class JobTests : MallTest
         // Two messages in one frame: the navigation arrives while a floor loads, and waits for it.
         GameObject api = GameObject.Find("Api");
         api.SendMessage("terminalShowFloor", "4");
-        Assert.True(Task.Run(() => api.SendMessage("terminalDoNavigation", "1_002")).Wait(5000), "the navigation blocked the frame");
+        Thread navigation = new Thread(() => api.SendMessage("terminalDoNavigation", "1_002")) { IsBackground = true };
+        navigation.Start();
+        Assert.True(navigation.Join(5000), "the navigation blocked the frame");
         Do("frame 2");
         Near(new Vector3(-15, 3, -45), RouteNodes()[1]);
     }
