@@ -4,9 +4,6 @@ using UnityEngine;
 /// </summary>
 public class GUIClickEventReceiver : MonoBehaviour
 {
-    public GUIClickEventReceiver()
-    {
-    }
     public ClikType clickType;
     /// <summary>
     /// This field is static and never reassigned here, so it stays CloseMenu for every receiver.

@@ -8,13 +8,10 @@ namespace TaldaVo.Library.Data.Enumerate
     /// </summary>
     public class DataTypeEnumerator
     {
-        public DataTypeEnumerator()
-        {
-        }
         /// <summary>
         /// Both 0 and any unlisted byte give UNKNOWN.
         /// </summary>
-        public static TaldaVo.Library.Data.Enumerate.DataTypeEnumerator.CacheType GetCacheTypeCode(byte typeByte)
+        public static CacheType GetCacheTypeCode(byte typeByte)
         {
             switch (typeByte)
             {
@@ -31,7 +28,7 @@ namespace TaldaVo.Library.Data.Enumerate
         /// <summary>
         /// Unlisted bytes give UNKNOWN, the same as 0.
         /// </summary>
-        public static TaldaVo.Library.Data.Enumerate.DataTypeEnumerator.DataSearchType GetDataSearchType(byte typeByte)
+        public static DataSearchType GetDataSearchType(byte typeByte)
         {
             switch (typeByte)
             {
@@ -52,7 +49,7 @@ namespace TaldaVo.Library.Data.Enumerate
         /// 4, Saturday 2, Sunday 1. Only single days and the named sets below are recognised. Any
         /// other combination, e.g. 96 (Monday plus Tuesday), falls to ALLDAY.
         /// </summary>
-        public static TaldaVo.Library.Data.Enumerate.DataTypeEnumerator.DayOfWeek GetToDayOfWeek(byte typeByte)
+        public static DayOfWeek GetToDayOfWeek(byte typeByte)
         {
             switch (typeByte)
             {
@@ -97,7 +94,7 @@ namespace TaldaVo.Library.Data.Enumerate
         /// The codes are spaced in bands, not consecutive, so each value must be listed exactly. A
         /// new server code returns UNKNOWN until a case is added.
         /// </summary>
-        public static TaldaVo.Library.Data.Enumerate.DataTypeEnumerator.EventApprovalStatus GetEventApprovalStatus(byte typeByte)
+        public static EventApprovalStatus GetEventApprovalStatus(byte typeByte)
         {
             switch (typeByte)
             {
@@ -127,7 +124,7 @@ namespace TaldaVo.Library.Data.Enumerate
         /// 0 is CREATED, not UNKNOWN. A zero byte counts as a real status here; only 255 or an
         /// unlisted byte gives UNKNOWN.
         /// </summary>
-        public static TaldaVo.Library.Data.Enumerate.DataTypeEnumerator.EventStatus GetEventStatus(byte typeByte)
+        public static EventStatus GetEventStatus(byte typeByte)
         {
             switch (typeByte)
             {
@@ -143,7 +140,7 @@ namespace TaldaVo.Library.Data.Enumerate
                     return EventStatus.UNKNOWN;
             }
         }
-        public static TaldaVo.Library.Data.Enumerate.DataTypeEnumerator.EventType GetEventType(byte typeByte)
+        public static EventType GetEventType(byte typeByte)
         {
             switch (typeByte)
             {
@@ -161,7 +158,7 @@ namespace TaldaVo.Library.Data.Enumerate
         /// Only 0 gives FEMALE. Every other byte, including 1 and 2, gives MALE. The byte checked
         /// for MALE is 2, while the enum value MALE is 1.
         /// </summary>
-        public static TaldaVo.Library.Data.Enumerate.DataTypeEnumerator.GenderType GetGenderType(byte typeByte)
+        public static GenderType GetGenderType(byte typeByte)
         {
             switch (typeByte)
             {
@@ -176,7 +173,7 @@ namespace TaldaVo.Library.Data.Enumerate
         /// <summary>
         /// Unlisted bytes fall back to ORIGINAL, not to an unknown value.
         /// </summary>
-        public static TaldaVo.Library.Data.Enumerate.DataTypeEnumerator.ImageSizeType GetImageSizeType(byte typeByte)
+        public static ImageSizeType GetImageSizeType(byte typeByte)
         {
             switch (typeByte)
             {
@@ -211,7 +208,7 @@ namespace TaldaVo.Library.Data.Enumerate
         /// <summary>
         /// Unlisted bytes give DELETENOTHING (100), not ALLFAILED (0).
         /// </summary>
-        public static TaldaVo.Library.Data.Enumerate.DataTypeEnumerator.ListObjectsDeletionResult GetListObjectsDeletionResult(byte typeByte)
+        public static ListObjectsDeletionResult GetListObjectsDeletionResult(byte typeByte)
         {
             switch (typeByte)
             {
@@ -230,7 +227,7 @@ namespace TaldaVo.Library.Data.Enumerate
         /// <summary>
         /// There is no case for 0. Zero and other unlisted bytes give MARKET.
         /// </summary>
-        public static TaldaVo.Library.Data.Enumerate.DataTypeEnumerator.MallTypeCode GetMallTypeCode(byte typeByte)
+        public static MallTypeCode GetMallTypeCode(byte typeByte)
         {
             switch (typeByte)
             {
@@ -242,7 +239,7 @@ namespace TaldaVo.Library.Data.Enumerate
                     return MallTypeCode.MARKET;
             }
         }
-        public static TaldaVo.Library.Data.Enumerate.DataTypeEnumerator.MediaDataType GetMediaDataType(byte typeByte)
+        public static MediaDataType GetMediaDataType(byte typeByte)
         {
             switch (typeByte)
             {
@@ -256,7 +253,7 @@ namespace TaldaVo.Library.Data.Enumerate
                     return MediaDataType.UNKNOWN;
             }
         }
-        public static TaldaVo.Library.Data.Enumerate.DataTypeEnumerator.MessageType GetMessageType(byte typeByte)
+        public static MessageType GetMessageType(byte typeByte)
         {
             switch (typeByte)
             {
@@ -272,7 +269,7 @@ namespace TaldaVo.Library.Data.Enumerate
                     return MessageType.UNKNOWN;
             }
         }
-        public static TaldaVo.Library.Data.Enumerate.DataTypeEnumerator.MobileDevicePlatform GetMobileDevicePlatform(byte typeByte)
+        public static MobileDevicePlatform GetMobileDevicePlatform(byte typeByte)
         {
             switch (typeByte)
             {
@@ -293,7 +290,7 @@ namespace TaldaVo.Library.Data.Enumerate
         /// <summary>
         /// Unlisted bytes give INACTIVE, so an unknown status never reads as ACTIVE.
         /// </summary>
-        public static TaldaVo.Library.Data.Enumerate.DataTypeEnumerator.OperatorStatusType GetOperatorStatusType(byte typeByte)
+        public static OperatorStatusType GetOperatorStatusType(byte typeByte)
         {
             switch (typeByte)
             {
@@ -311,7 +308,7 @@ namespace TaldaVo.Library.Data.Enumerate
                     return OperatorStatusType.INACTIVE;
             }
         }
-        public static TaldaVo.Library.Data.Enumerate.DataTypeEnumerator.PictureType GetPictureType(byte typeByte)
+        public static PictureType GetPictureType(byte typeByte)
         {
             switch (typeByte)
             {
@@ -325,7 +322,7 @@ namespace TaldaVo.Library.Data.Enumerate
                     return PictureType.UNKNOWN;
             }
         }
-        public static TaldaVo.Library.Data.Enumerate.DataTypeEnumerator.ProximitySensorStatus GetProximitySensorStatus(byte typeByte)
+        public static ProximitySensorStatus GetProximitySensorStatus(byte typeByte)
         {
             switch (typeByte)
             {
@@ -342,7 +339,7 @@ namespace TaldaVo.Library.Data.Enumerate
         /// <summary>
         /// Unlisted bytes give INACTIVE, the same as 10.
         /// </summary>
-        public static TaldaVo.Library.Data.Enumerate.DataTypeEnumerator.UserStatusType GetUserStatusType(byte typeByte)
+        public static UserStatusType GetUserStatusType(byte typeByte)
         {
             switch (typeByte)
             {
@@ -360,7 +357,7 @@ namespace TaldaVo.Library.Data.Enumerate
         /// Success codes lie in 75..100 and failure codes in 110..118. Codes outside these cases
         /// give UNKNOWN, which is neither success nor failure.
         /// </summary>
-        public static TaldaVo.Library.Data.Enumerate.DataTypeEnumerator.ServiceCallReturnCode GetServiceCallReturnCode(byte typeByte)
+        public static ServiceCallReturnCode GetServiceCallReturnCode(byte typeByte)
         {
             switch (typeByte)
             {
@@ -390,7 +387,7 @@ namespace TaldaVo.Library.Data.Enumerate
                     return ServiceCallReturnCode.UNKNOWN;
             }
         }
-        public static TaldaVo.Library.Data.Enumerate.DataTypeEnumerator.UserSessionContext GetUserSessionContext(byte typeByte)
+        public static UserSessionContext GetUserSessionContext(byte typeByte)
         {
             switch (typeByte)
             {
@@ -406,7 +403,7 @@ namespace TaldaVo.Library.Data.Enumerate
         /// The match ignores case because the input is upper-cased first, so "smOperator" gives
         /// SMOPERATOR. A null string throws on ToUpper. Any other text gives UNKNOWN.
         /// </summary>
-        public static TaldaVo.Library.Data.Enumerate.DataTypeEnumerator.UserSessionContext GetUserSessionContext(string contextString)
+        public static UserSessionContext GetUserSessionContext(string contextString)
         {
             switch (contextString.ToUpper())
             {
@@ -421,7 +418,7 @@ namespace TaldaVo.Library.Data.Enumerate
             }
             return UserSessionContext.UNKNOWN;
         }
-        public static TaldaVo.Library.Data.Enumerate.DataTypeEnumerator.ShopType GetShopType(byte typeByte)
+        public static ShopType GetShopType(byte typeByte)
         {
             switch (typeByte)
             {
@@ -443,7 +440,7 @@ namespace TaldaVo.Library.Data.Enumerate
                     return ShopType.UNKNOWN;
             }
         }
-        public static TaldaVo.Library.Data.Enumerate.DataTypeEnumerator.TerminalType GetTerminalType(byte typeByte)
+        public static TerminalType GetTerminalType(byte typeByte)
         {
             switch (typeByte)
             {
@@ -465,7 +462,7 @@ namespace TaldaVo.Library.Data.Enumerate
         /// There is no case for 0. Zero and unlisted bytes give NOUPGRADE, so an unknown code never
         /// forces an upgrade.
         /// </summary>
-        public static TaldaVo.Library.Data.Enumerate.DataTypeEnumerator.UpgradeType GetUpgradeType(byte typeByte)
+        public static UpgradeType GetUpgradeType(byte typeByte)
         {
             switch (typeByte)
             {
@@ -482,7 +479,7 @@ namespace TaldaVo.Library.Data.Enumerate
         /// <summary>
         /// Zero and unlisted bytes give ORDINARY.
         /// </summary>
-        public static TaldaVo.Library.Data.Enumerate.DataTypeEnumerator.UserType GetUserType(byte typeByte)
+        public static UserType GetUserType(byte typeByte)
         {
             switch (typeByte)
             {
