@@ -251,8 +251,7 @@ public class GestureControl : MonoBehaviour {
         
         // The current route is cleared before the new one is drawn.
         NavigationControl.GetInstance().StopPersonNavgation();
-        NavMeshPath path = null;
-        path = NavigationControl.GetInstance().GetNavData(PersonControl.GetInstance().GetPersonPosition(), nearPos);
+        NavMeshPath path = NavigationControl.GetInstance().GetNavData(PersonControl.GetInstance().GetPersonPosition(), nearPos);
         NavigationControl.GetInstance().DrawNavLine(path);
     }
 

@@ -115,7 +115,7 @@ public class MainCameraControl : MonoBehaviour
 
 
 		// The target goes back to the world origin, not to a stored starting position.
-		targetObject.transform.position = new Vector3 (0, 0, 0);
+		targetObject.transform.position = Vector3.zero;
 		targetObject.transform.rotation = defaultTargetRotation;
 	}
 

@@ -139,7 +139,7 @@ public class NavigationControl : MonoBehaviour
                         break;
                     case 3:
                         Debug.Log("superNav");
-                        path = GetNavData(GetLiftPosition(PersonControl.GetInstance().GetPersonPosition(), -1), GetLiftPosition(PersonControl.GetInstance().GetPersonPosition(), nn1.BuildNumber)); ;
+                        path = GetNavData(GetLiftPosition(PersonControl.GetInstance().GetPersonPosition(), -1), GetLiftPosition(PersonControl.GetInstance().GetPersonPosition(), nn1.BuildNumber));
                         tempLiftPosition = GetLiftPosition(PersonControl.GetInstance().GetPersonPosition(), nn1.BuildNumber) + new Vector3(0, 2, 0);
                         UnityEvents.GetInstance().ChangeFloorButton.SetActive(true);
                         UnityEvents.GetInstance().ChangeFloorButton.transform.position = tempLiftPosition;
@@ -417,7 +417,7 @@ public class NavigationControl : MonoBehaviour
             Transform NavigationCurveSon = (Object.Instantiate(this.NavigationCurveSon.gameObject) as GameObject).transform;
             // Clones are renamed 1, 2, 3 and so on in corner order, and raised 3 units so the line
             // floats above the floor.
-            NavigationCurveSon.name = NavigationCurveSon.name.Replace("NavigationCurveSon(Clone)", (i + 1).ToString() + string.Empty);
+            NavigationCurveSon.name = NavigationCurveSon.name.Replace("NavigationCurveSon(Clone)", (i + 1).ToString());
             NavigationCurveSon.parent = NavigationLine;
             NavigationCurveSon.position = NavPath.corners[i] + Vector3.up * 3;
         }

@@ -457,7 +457,7 @@ public class UnityEvents : MonoBehaviour
                     // replaced by "9"; for example, "...\logo\3\a.png" becomes "...\logo\9\a.png".
                     string Url = "file://" + CacheLocalPath + shop.U3dLogo.Replace("/", "\\");
                     string indexStr = Path.GetFileName(Path.GetDirectoryName(Url));
-                    Url = Url.Replace("\\logo\\" + indexStr + string.Empty, "\\logo\\9");
+                    Url = Url.Replace("\\logo\\" + indexStr, "\\logo\\9");
                     WWW www = new WWW(Url);
                     yield return www;
                     // The Logo null checks matter because the scene can unload during the yield
