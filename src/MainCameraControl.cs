@@ -31,7 +31,7 @@ public class MainCameraControl : MonoBehaviour
 	public float twistSpeed = 1f;
 	private float twistX = 0f;
 
-    private Vector3 touchposition;
+    private Vector3 touchDelta;
     Vector2 oldPosition1;
     Vector2 oldPosition2;
 
@@ -308,14 +308,14 @@ public class MainCameraControl : MonoBehaviour
         {
             if (Input.GetTouch(0).phase == TouchPhase.Moved)
             {
-                touchposition = Input.GetTouch(0).deltaPosition;
+                touchDelta = Input.GetTouch(0).deltaPosition;
                 // Pan speed scales with zoom. With a default FOV of 60 and a current FOV of 30 the
                 // ratio is 0.5, so a 10-pixel move at dragSpeed 0.35 moves 1.75 units.
                 float ratio = cameraObject.fieldOfView / defaultFov;
                 // Moving in the target's space keeps pans aligned with the current twist, and
                 // moving both objects by the same amount keeps their offset.
-                cameraObject.transform.Translate(-touchposition.x * ratio * dragSpeed, 0, -touchposition.y * ratio * dragSpeed, targetObject.transform);
-                targetObject.transform.Translate(-touchposition.x * ratio * dragSpeed, 0, -touchposition.y * ratio * dragSpeed, targetObject.transform);
+                cameraObject.transform.Translate(-touchDelta.x * ratio * dragSpeed, 0, -touchDelta.y * ratio * dragSpeed, targetObject.transform);
+                targetObject.transform.Translate(-touchDelta.x * ratio * dragSpeed, 0, -touchDelta.y * ratio * dragSpeed, targetObject.transform);
                 // Bounds are applied after both moves so camera and target stay in step.
                 SetBoundOfCamera();
             }
@@ -551,8 +551,8 @@ public class MainCameraControl : MonoBehaviour
     {
         // Cross and dot give atan2 a result in radians from -π to π, positive counterclockwise.
         // From (1,0) to (0,1) the result is π/2.
-        float num = from.x * to.y - from.y * to.x;
-        return Mathf.Atan2(num, Vector2.Dot(from, to));
+        float cross = from.x * to.y - from.y * to.x;
+        return Mathf.Atan2(cross, Vector2.Dot(from, to));
     }
 	
     #endregion 旋转摄像机，放大，缩小，平移

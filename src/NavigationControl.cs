@@ -453,13 +453,13 @@ public class NavigationControl : MonoBehaviour
             Transform NavigationArrow = (Object.Instantiate(Resources.Load("Arrow")) as GameObject).transform;
             NavigationArrow.position = PersonControl.GetInstance().GetPersonPosition();
             NavigationArrow.parent = NavigationLine;
-            SplineAnimator NavgationArrowAnimal = NavigationArrow.gameObject.AddComponent<SplineAnimator>();
-            NavgationArrowAnimal.transform.localScale = new Vector3(3, 3, 4);
-            NavgationArrowAnimal.GetComponent<Renderer>().material = Mat;
-            NavgationArrowAnimal.spline = NavigationLine.GetComponent<Spline>();
-            NavgationArrowAnimal.GetComponent<Renderer>().material.color = new Color32(255, 0, 0, 255);
-            NavgationArrowAnimal.wrapMode = WrapMode.Loop;
-            NavgationArrowAnimal.speed = 0.08f;
+            SplineAnimator NavigationArrowAnimator = NavigationArrow.gameObject.AddComponent<SplineAnimator>();
+            NavigationArrowAnimator.transform.localScale = new Vector3(3, 3, 4);
+            NavigationArrowAnimator.GetComponent<Renderer>().material = Mat;
+            NavigationArrowAnimator.spline = NavigationLine.GetComponent<Spline>();
+            NavigationArrowAnimator.GetComponent<Renderer>().material.color = new Color32(255, 0, 0, 255);
+            NavigationArrowAnimator.wrapMode = WrapMode.Loop;
+            NavigationArrowAnimator.speed = 0.08f;
 
             yield return new WaitForSeconds(1.5f);
         }
@@ -472,14 +472,14 @@ public class NavigationControl : MonoBehaviour
     /// <returns></returns>
     private float PathDistance(Vector3[] Parameter)
     {
-        float disnace = 0f;
+        float distance = 0f;
         // Sums the straight segments between corners, and fewer than two corners gives 0. Corners
         // (0,0,0), (3,0,4), (3,0,10) give 5 + 6 = 11.
         for(int i=0;i < Parameter.Length-1;i++)
         {
-            disnace += Vector3.Distance(Parameter[i],Parameter[i+1]);
+            distance += Vector3.Distance(Parameter[i],Parameter[i+1]);
         }
-        return disnace;
+        return distance;
     }
   
   
